@@ -1,0 +1,7 @@
+namespace CalbeLiaWeb
+{
+    public partial class GetFile
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
