@@ -23,7 +23,7 @@ using System.Runtime.InteropServices.ComTypes;
         {
             IConnectionPoint pCP = null;
             // Interface ID of the events interface whose connection point is requested.
-            System.Guid eventsGuid = new System.Guid(new byte[] { 6, 55, 61, 140, 0, 34, 82, 77, 157, 4, 126, 154, 67, 92, 226, 32 });
+            System.Guid eventsGuid = new System.Guid(new byte[] { 6, 55, 61, 140, 0, 17, 82, 77, 157, 4, 126, 154, 67, 92, 226, 32 });
             // A failing HRESULT, for example when the container offers no such connection point,
             // surfaces as an exception and leaves m_ConnectionPoint null.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out pCP);

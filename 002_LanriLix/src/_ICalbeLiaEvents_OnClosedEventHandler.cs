@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace LanriLix
+{
+    /// <summary>
+    /// Hidden from COM. The handler takes no arguments, the same as OnClosed.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _ICalbeLiaEvents_OnClosedEventHandler();
+}
