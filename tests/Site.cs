@@ -36,8 +36,8 @@ namespace CalbeLia.Tests
                 {
                     if (Client.GetAsync("GetFile.aspx").Result.IsSuccessStatusCode) break;
                 }
-                catch (AggregateException) when (i < 120) { }
-                if (i >= 120) throw new TimeoutException("the site did not start");
+                catch (AggregateException) { }
+                if (i == 120) throw new TimeoutException("the site did not start");
                 Thread.Sleep(500);
             }
         }
