@@ -9,7 +9,8 @@ using Xunit;
 
 namespace CalbeLia.Tests
 {
-    public class EncryptTests : IClassFixture<Site>
+    [Collection("site")]
+    public class EncryptTests
     {
         readonly Site site;
         public EncryptTests(Site site) { this.site = site; }

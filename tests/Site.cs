@@ -5,9 +5,14 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
+using Xunit;
 
 namespace CalbeLia.Tests
 {
+    // One host serves every test class of the collection "site".
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<Site> { }
+
     // Starts the site with its own start script on a free loopback port, and stops it.
     public class Site : IDisposable
     {

@@ -8,7 +8,8 @@ using Xunit;
 
 namespace CalbeLia.Tests
 {
-    public class WebTests : IClassFixture<Site>
+    [Collection("site")]
+    public class WebTests
     {
         readonly Site site;
         public WebTests(Site site) { this.site = site; }
