@@ -52,6 +52,10 @@ namespace CalbeLia.Tests
             string page = await PostEncrypt(name + ".pdf", Encoding.ASCII.GetBytes("plain text"));
             Assert.Contains("加密失败，错误码：3<br>input is not a PDF", page);
             Assert.False(File.Exists(Path.Combine(site.Root, "upload", name + ".enpdf")));
+
+            // The upload is kept as a .pdf, not under a name that the server would run.
+            Assert.Contains("错误码：3", await PostEncrypt(name + ".aspx", Encoding.ASCII.GetBytes("plain text")));
+            Assert.False(File.Exists(Path.Combine(site.Root, "upload", name + ".aspx")));
         }
     }
 }

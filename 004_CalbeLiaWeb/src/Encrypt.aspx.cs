@@ -26,7 +26,7 @@ namespace CalbeLiaWeb
         	}
         	
         	String srcName = Path.GetFileName(Request.Files["upload"].FileName);
-        	String srcFile = Server.MapPath("upload/" + srcName);
+        	String srcFile = Server.MapPath("upload/" + Path.GetFileNameWithoutExtension(srcName) + ".pdf");
         	String execFile = Server.MapPath("CalbeLia/CalbeLiaTools.exe");
         	
         	Request.Files["upload"].SaveAs(srcFile);
@@ -42,15 +42,16 @@ namespace CalbeLiaWeb
             p.StartInfo.CreateNoWindow = true;
 
             p.Start();
+            String output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             
-            String output = p.StandardOutput.ReadToEnd();
             if (p.ExitCode == 0) {
             	File.Delete(srcFile);
             	lblInfo.Text = "加密成功，<a href='CalbeLia.aspx?file=" + Server.UrlEncode(Path.GetFileNameWithoutExtension(srcName)) + "'>点这里查看加密文件</a>";
             } else {
             	lblInfo.Text = "<font color='red'>加密失败，错误码：" + p.ExitCode + "<br>" + output + "</font>";
             }
+            p.Dispose();
         }
     }
 }

@@ -22,6 +22,7 @@ namespace CalbeLiaWeb
                 } else {
                 	Response.StatusCode = 404;
                 }
+                Response.End();
             }
         }
 
