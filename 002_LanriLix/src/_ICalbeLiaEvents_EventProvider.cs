@@ -333,11 +333,29 @@ namespace LanriLix
         }
 
         /// <summary>
-        /// This only suppresses finalization. Advised sinks are released through the remove
-        /// methods.
+        /// Unadvises every sink still listed and releases the connection point, under the same
+        /// lock as the add and remove methods, then suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_ICalbeLiaEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
