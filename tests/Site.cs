@@ -24,14 +24,14 @@ namespace CalbeLia.Tests
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "CalbeLia.slnx"))) dir = Path.GetDirectoryName(dir);
-            Root = Path.Combine(dir, "004_CalbeLiaWeb", "src");
+            Root = Path.Combine(dir, "CalbeLiaWeb", "src");
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "004_CalbeLiaWeb", "start.sh") + "\"") { UseShellExecute = false };
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "CalbeLiaWeb", "start.sh") + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port.ToString();
             host = Process.Start(start);
             Client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
