@@ -30,39 +30,39 @@ namespace LanriLix
             }
         }
 
-        public void OnError(short a)
+        public void OnError(short errorCode)
         {
             _ICalbeLiaEvents_OnErrorEventHandler onErrorDelegate = this.m_OnErrorDelegate;
             if (onErrorDelegate != null)
             {
-                onErrorDelegate(a);
+                onErrorDelegate(errorCode);
             }
         }
 
-        public void OnDownload(int a, int b)
+        public void OnDownload(int totalSize, int downSize)
         {
             _ICalbeLiaEvents_OnDownloadEventHandler onDownloadDelegate = this.m_OnDownloadDelegate;
             if (onDownloadDelegate != null)
             {
-                onDownloadDelegate(a, b);
+                onDownloadDelegate(totalSize, downSize);
             }
         }
 
-        public void OnPageChanged(int a, int b)
+        public void OnPageChanged(int currentPage, int totalPage)
         {
             _ICalbeLiaEvents_OnPageChangedEventHandler onPageChangedDelegate = this.m_OnPageChangedDelegate;
             if (onPageChangedDelegate != null)
             {
-                onPageChangedDelegate(a, b);
+                onPageChangedDelegate(currentPage, totalPage);
             }
         }
 
-        public void OnZoom(float a)
+        public void OnZoom(float zoom)
         {
             _ICalbeLiaEvents_OnZoomEventHandler onZoomDelegate = this.m_OnZoomDelegate;
             if (onZoomDelegate != null)
             {
-                onZoomDelegate(a);
+                onZoomDelegate(zoom);
             }
         }
 

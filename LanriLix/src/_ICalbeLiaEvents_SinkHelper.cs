@@ -46,38 +46,38 @@ namespace LanriLix
             }
         }
 
-        public void OnError(short a)
+        public void OnError(short errorCode)
         {
             if (m_OnErrorDelegate != null)
             {
-                m_OnErrorDelegate(a);
+                m_OnErrorDelegate(errorCode);
                 return;
             }
         }
 
-        public void OnDownload(int a, int b)
+        public void OnDownload(int totalSize, int downSize)
         {
             if (m_OnDownloadDelegate != null)
             {
-                m_OnDownloadDelegate(a, b);
+                m_OnDownloadDelegate(totalSize, downSize);
                 return;
             }
         }
 
-        public void OnPageChanged(int a, int b)
+        public void OnPageChanged(int currentPage, int totalPage)
         {
             if (m_OnPageChangedDelegate != null)
             {
-                m_OnPageChangedDelegate(a, b);
+                m_OnPageChangedDelegate(currentPage, totalPage);
                 return;
             }
         }
 
-        public void OnZoom(float a)
+        public void OnZoom(float zoom)
         {
             if (m_OnZoomDelegate != null)
             {
-                m_OnZoomDelegate(a);
+                m_OnZoomDelegate(zoom);
                 return;
             }
         }
@@ -91,20 +91,20 @@ namespace LanriLix
             }
         }
 
-        public void OnHScrolled(int a)
+        public void OnHScrolled(int x)
         {
             if (m_OnHScrolledDelegate != null)
             {
-                m_OnHScrolledDelegate(a);
+                m_OnHScrolledDelegate(x);
                 return;
             }
         }
 
-        public void OnVScrolled(int a)
+        public void OnVScrolled(int y)
         {
             if (m_OnVScrolledDelegate != null)
             {
-                m_OnVScrolledDelegate(a);
+                m_OnVScrolledDelegate(y);
                 return;
             }
         }
