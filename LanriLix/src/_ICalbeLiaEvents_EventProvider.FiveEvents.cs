@@ -23,7 +23,7 @@ namespace LanriLix
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 6, 0x37, 0x3d, 140, 0, 0x11, 0x52, 0x4d, 0x9d, 4, 0x7e, 0x9a, 0x43, 0x5c, 0xe2, 0x20 });
+            Guid riid = typeof(_ICalbeLiaEvents).GUID;
             // If this throws, m_ConnectionPoint stays null, so the next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             this.m_ConnectionPoint = ppCP;

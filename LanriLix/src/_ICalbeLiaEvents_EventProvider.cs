@@ -23,11 +23,11 @@ using System.Runtime.InteropServices.ComTypes;
         {
             IConnectionPoint pCP = null;
             // Interface ID of the events interface whose connection point is requested.
-            System.Guid eventsGuid = new System.Guid(new byte[] { 6, 55, 61, 140, 0, 17, 82, 77, 157, 4, 126, 154, 67, 92, 226, 32 });
+            System.Guid eventsGuid = typeof(_ICalbeLiaEvents).GUID;
             // A failing HRESULT, for example when the container offers no such connection point,
             // surfaces as an exception and leaves m_ConnectionPoint null.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // Before this runs, the list is either unset or was cleared together with the
             // connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
