@@ -21,7 +21,7 @@ namespace LanriLix
         void ZoomIn();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x103)]
         void ZoomOut();
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(260)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x104)]
         void ZoomFitWidth();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x105)]
         void ZoomFitPage();
@@ -41,7 +41,7 @@ namespace LanriLix
         void GoToPage();
         [DispId(0x10d), MethodImpl(MethodImplOptions.InternalCall)]
         void GoToPageNo([In] int no);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(270)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10e)]
         void GoToNextPage();
         [DispId(0x10f), MethodImpl(MethodImplOptions.InternalCall)]
         void GoToPrevPage();
@@ -73,7 +73,7 @@ namespace LanriLix
         /// <summary>
         /// Returns a short, the same type as the code carried by the OnError event.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(280)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x118)]
         short GetErrorCode();
         [DispId(0x119), MethodImpl(MethodImplOptions.InternalCall)]
         int GetFileSize();
@@ -85,7 +85,7 @@ namespace LanriLix
         float GetZoom();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x121)]
         void EncryptExecute([In, MarshalAs(UnmanagedType.BStr)] string encCmd);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(290)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x122)]
         void Close();
         /// <summary>
         /// The marshaller converts the returned BSTR into a managed string and frees the BSTR.
@@ -100,7 +100,7 @@ namespace LanriLix
         void SetWaterFont([In, MarshalAs(UnmanagedType.BStr)] string fontName, [In] int fontSize, [MarshalAs(UnmanagedType.Struct), Optional, In] object fontColor, [In, MarshalAs(UnmanagedType.Struct), Optional] object bold, [In, MarshalAs(UnmanagedType.Struct), Optional] object italic, [Optional, In, MarshalAs(UnmanagedType.Struct)] object underline, [MarshalAs(UnmanagedType.Struct), Optional, In] object strikeOut);
         [DispId(0x12b), MethodImpl(MethodImplOptions.InternalCall)]
         int AddWaterText([In, MarshalAs(UnmanagedType.BStr)] string text, [In] int x, [In] int y, [MarshalAs(UnmanagedType.Struct), Optional, In] object transparent, [MarshalAs(UnmanagedType.Struct), Optional, In] object rotate, [MarshalAs(UnmanagedType.Struct), Optional, In] object repeatX, [Optional, MarshalAs(UnmanagedType.Struct), In] object repeatY);
-        [DispId(300), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x12c), MethodImpl(MethodImplOptions.InternalCall)]
         int RemoveWaterMark([In] int index);
     }
 }
