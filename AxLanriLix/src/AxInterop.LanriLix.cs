@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 using LanriLix;
-using SysIOCom = System.Runtime.InteropServices.ComTypes;
 
 
 namespace AxLanriLix
